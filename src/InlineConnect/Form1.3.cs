@@ -1,0 +1,352 @@
+using System;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Management;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace InlineConnect
+{
+    public partial class Form1 : Form
+    {
+        private void LoadScale() 
+        {
+            ConnectDisconnectButton.Enabled = false;
+
+            RefractometerUI.SendString("*BIN");
+
+            if (RefractometerUI.ReadString().Trim().Contains("Ready") == true)
+            {
+
+                byte[] Packet = new byte[6147];
+                OpenFileDialog openFileDialog1 = new OpenFileDialog();
+
+                int Serial = 0;
+                byte i = (byte)(RefractometerUI.Serial.Length % 256);
+                for (byte intCxtr = 0; intCxtr < i; intCxtr = (byte)(intCxtr + 1))
+                {
+                    Serial += (int)RefractometerUI.Serial[(int)intCxtr];
+                }
+
+                int num2 = 87598700 + Serial;
+
+                openFileDialog1.Filter = "(*&#" + RefractometerUI.Serial + ".xax)|*&#" + RefractometerUI.Serial + ".xax";
+                openFileDialog1.FilterIndex = 1;
+                openFileDialog1.RestoreDirectory = true;
+                openFileDialog1.Multiselect = true;
+                if (!Directory.Exists(openFileDialog1.InitialDirectory))
+                {
+                    openFileDialog1.InitialDirectory = @"C:\";
+                }
+                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    Debug.WriteLine("Opening Scale File");
+                    foreach (string file1 in openFileDialog1.FileNames)
+                    {
+                        Form1progressBar.Visible = true;
+                        Form1progressBar.Enabled = true;
+                        FileStream fStream = new FileStream(file1, FileMode.Open, FileAccess.Read);
+                        DESCryptoServiceProvider cryptoServiceProvider = new DESCryptoServiceProvider();
+                        cryptoServiceProvider.Key = Encoding.ASCII.GetBytes(num2.ToString());
+                        cryptoServiceProvider.IV = Encoding.ASCII.GetBytes(num2.ToString());
+                        CryptoStream cryptoStreamFile = new CryptoStream(fStream, cryptoServiceProvider.CreateDecryptor(), CryptoStreamMode.Read);
+
+                        int intCxtr = 0;
+                        do
+                        {
+                            Packet[intCxtr] = (byte)cryptoStreamFile.ReadByte();
+                            intCxtr++;
+                        } while (intCxtr < 6147);
+
+                        toolStripStatusLabel1.Text = sStatus + " Loading Scale";
+                        progressBar(20);	
+                        Debug.WriteLine("Loading Scale File 20");
+                        statusStrip1.Update();
+
+                        Packet[6146] = 2;
+                        RefractometerUI.RefractometerSerialPort.Write(Packet, 0, 3);
+                        Debug.WriteLine("Loading Scale First Ack");
+                        if (33 != (sbyte)RefractometerUI.RefractometerSerialPort.ReadByte())
+                        {
+                            while (33 != (sbyte)RefractometerUI.RefractometerSerialPort.ReadByte())
+                            {
+                            }
+                        }
+                        Debug.WriteLine("Got First Ack");
+                        int packetOffset = 3; // Leave room for commands
+                        int bytesToSend = 6144; // Send all but our pad
+
+                        do
+                        {
+                            if (bytesToSend >= 1024)
+                            {
+                                RefractometerUI.RefractometerSerialPort.Write(Packet, packetOffset, 1024);
+                            }
+                            else
+                            {
+                                RefractometerUI.RefractometerSerialPort.Write(Packet, packetOffset, bytesToSend);
+                            }
+                            statusStrip1.Update();
+                            Thread.Sleep(10);
+                            packetOffset += 1024;
+                            bytesToSend -= 1024;
+                        } while (bytesToSend > 0);
+                        Debug.WriteLine("Loading Scale Second Ack");
+                        while (33 != RefractometerUI.RefractometerSerialPort.ReadByte())
+                        {
+                        }
+                        Debug.WriteLine("Got Second Ack");
+                        RefractometerUI.FlushInBuffer();
+                        progressBar(40);
+                        Debug.WriteLine("Loading Scale File 40");
+
+                        Thread.Sleep(3300);
+                        Debug.WriteLine("Loading Scale File 60");
+                        progressBar(60);
+                        RefractometerUI.ReadScalesAndParams();
+                        progressBar(80);
+                        LoadUI();
+
+                        ConnectDisconnectButton.Enabled = true;
+                    }
+                    toolStripStatusLabel1.Text = sStatus + " Scale Loaded";
+                }
+                else
+                {
+                    ConnectDisconnectButton.Enabled = true;
+                }
+            }
+            else
+            {
+                Form1progressBar.Visible = false;
+                Form1progressBar.Enabled = false;
+                MessageBox.Show("Error: Cannnot load scale", "Scale Load Error");
+            }
+
+            RefractometerUI.SendString("*I");
+            if (RefractometerUI.ReadString().Trim().Contains("$") != true)
+            {
+                Form1progressBar.Visible = false;
+                Form1progressBar.Enabled = false;
+                MessageBox.Show("Scale Load Error: Cannnot disable binary commands", "Scale Load Error");
+            }
+            
+            Form1progressBar.Visible = false;
+            Form1progressBar.Enabled = false;
+        }
+        private void loadScaleToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            LoadScale();
+            Disconnect();
+            MessageBox.Show("Scale loaded, please turn the refractometer off and back on.", "Reboot Refrctometer");
+        }
+        private void auxToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (1 == RefractometerUI.ActiveScale)
+            {   // Show the Aux Tab
+                AuxForm auxDialog = new AuxForm(RefractometerUI);
+                auxDialog.ShowDialog();
+            }
+        }
+        private void buttonSetAndon_Click(object sender, EventArgs e)
+        {
+            this.toolStripStatusLabel1.Text = sStatus + " Saving Values";
+            this.groupBoxCommunications.Enabled = true;
+            this.groupBoxCommunicationsOptions.Enabled = true;
+            this.AndonTabPage.Enabled = false;
+
+            decimal max = Convert.ToDecimal(RefractometerUI.Maximum);
+            decimal min = Convert.ToDecimal(RefractometerUI.Minimum);
+
+            if (AndonRedHiNumericUpDown.Value > AndonYellowHiNumericUpDown.Value)
+            {
+                if (AndonYellowHiNumericUpDown.Value > AndonYellowLoNumericUpDown.Value)
+                {
+                    if (AndonYellowLoNumericUpDown.Value > AndonRedLoNumericUpDown.Value)
+                    {
+                        RefractometerUI.AuxLimit4H1 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit4L1 = Convert.ToSingle(AndonRedHiNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit4H2 = Convert.ToSingle(min, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit4L2 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+
+                        // Slight shift on the aux to enable the hysteresis to not stomp
+                        RefractometerUI.AuxLimit5H1 = (float)(Convert.ToSingle(AndonRedHiNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) - RefractometerUI.Accuracy);
+                        RefractometerUI.AuxLimit5L1 = Convert.ToSingle(AndonYellowHiNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit5H2 = Convert.ToSingle(min, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit5L2 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+
+                        RefractometerUI.AuxLimit1H1 = (float)(Convert.ToSingle(AndonYellowHiNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) - RefractometerUI.Accuracy);
+                        RefractometerUI.AuxLimit1L1 = (float)(Convert.ToSingle(AndonYellowLoNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) + RefractometerUI.Accuracy);
+                        RefractometerUI.AuxLimit1H2 = Convert.ToSingle(min, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit1L2 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+
+                        RefractometerUI.AuxLimit3H1 = Convert.ToSingle(AndonYellowLoNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit3L1 = (float)(Convert.ToSingle(AndonRedLoNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) + RefractometerUI.Accuracy);
+                        RefractometerUI.AuxLimit3H2 = Convert.ToSingle(min, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit3L2 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+
+                        RefractometerUI.AuxLimit2H1 = Convert.ToSingle(AndonRedLoNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit2L1 = Convert.ToSingle(min, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit2H2 = Convert.ToSingle(min, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+                        RefractometerUI.AuxLimit2L2 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+
+                        RefractometerUI.AndonSamplesToSkip = Convert.ToInt16(AndonSamplesToSkipnumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+
+                        RefractometerUI.AuxPolarity = true;		// active low
+                        RefractometerUI.Aux1FlashOnError = true;
+
+                        RefractometerUI.SetAuxParms();
+                        RefractometerUI.SetAndonParms();
+                    }
+                    else
+                    {
+                        MessageBox.Show("The Yellow Low Value must be greater then the Red Low Value", "Set Andon Aux Values");
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("The Yellow High Value must be greater then the Yellow Low Value", "Set Andon Aux Values");
+                }
+            }
+            else
+            {
+                MessageBox.Show("The Red High Value must be greater then the Yellow High Value", "Set Andon Aux Values");
+            }
+
+            this.groupBoxCommunications.Enabled = true;
+            this.groupBoxCommunicationsOptions.Enabled = true;
+            this.AndonTabPage.Enabled = true;
+            this.toolStripStatusLabel1.Text = sStatus + " Finished Saving Values";
+        }
+        private void checkDriverToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            toolStripStatusLabel1.Text = sStatus + " Searching for driver...";
+            Debug.WriteLine("Searching for driver...");
+            SelectQuery query = new SelectQuery("Win32_SystemDriver");
+            query.Condition = "Name = 'silabenm'";
+            ManagementObjectSearcher searcher = new ManagementObjectSearcher(query);
+            ManagementObjectCollection collection = searcher.Get();
+            if (collection.Count > 0)
+            {
+                query.Condition = "Name = 'silabser'";
+                searcher = new ManagementObjectSearcher(query);
+                collection = searcher.Get();
+                toolStripStatusLabel1.Text = sStatus + " ";
+                if (collection.Count > 0)
+                {
+                    MessageBox.Show("Driver Installed.", "Driver Check");
+                }
+                else
+                {
+                    MessageBox.Show("Driver could not be found.\r\rYou can install the driver by running VELNORIA_Driver.exe, which can be found in the software installation directory in the sub folder Drivers\\VELNORIA_USB ", "Driver Check");
+                }
+            }
+            else
+            {
+                MessageBox.Show("Driver could not be found.\r\rYou can install the driver by running VELNORIA_Driver.exe, which can be found in the software installation directory in the sub folder Drivers\\VELNORIA_USB ", "Driver Check");
+            }
+            toolStripStatusLabel1.Text = sStatus + " ";
+        }
+        private void connectionLogToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(RefractometerUI.ConnectionDialog, "Connection Dialog");
+        }
+        private void bluetoothToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Bluetooth set = new Bluetooth(RefractometerUI);
+            set.ShowDialog();
+            RefractometerUI.WriteFactoryParams();
+        }
+        private void buttonClear_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Do you want to erase all stored samples?", "Erase Samples?", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                RefractometerUI.SendString("*DAT,CLR\r");
+                string txt = RefractometerUI.ReadString().Trim();
+            }
+        }
+        private void checkBoxPHAutoTemp_CheckedChanged(object sender, EventArgs e)
+        {
+            byte value = (byte)(!checkBoxPHAutoTemp.Checked ? 1 : 0);
+            numericUpDownPHTemp.Enabled = (value != 0);
+            labelPH.Enabled = numericUpDownPHTemp.Enabled;
+        }
+        private void buttonPHRead_Click(object sender, EventArgs e)
+        {
+            if (checkBoxPHAutoTemp.Checked)
+            {
+                RefractometerUI.SendString("*PH\r\n");
+            }
+            else
+            {
+                decimal value = numericUpDownPHTemp.Value;
+                RefractometerUI.SendString("*PH," + value.ToString() + "\r\n");
+            }
+            Thread.Sleep(1000);
+            textBoxPH.Text = RefractometerUI.ReadString();
+        }
+        private void button1_Click(object sender, EventArgs e)
+        {
+            PHEZO dlg = new PHEZO(RefractometerUI);
+            dlg.ShowDialog();
+        }
+
+        /// <summary>
+        /// Adjust the IRRefractometer
+        /// Set C3 to the OE in the IRRefractometer 
+        /// </summary>
+
+        private void OEReadbutton_Click(object sender, EventArgs e)
+        {
+            toolStripStatusLabel1.Text = sStatus + " Reading OE";
+            OutputBox.Text = "";
+            Enabled = false;
+
+            if (RefractometerUI.SetC3() == true)
+            {
+                toolStripStatusLabel1.Text = sStatus + " OE Set";
+                OEnumericUpDown.Text = RefractometerUI.C3.ToString(RefractometerUI.ResolutionFormat);
+            }
+            else
+            {
+                toolStripStatusLabel1.Text = sStatus + " OE Failed";
+            }
+            AA_Value_label.Text = "";
+            CG_Value_label.Text = "";
+            ABV_Value_label.Text = "";
+            Enabled = true;
+        }
+        private void toolTip1_Popup(object sender, PopupEventArgs e)
+        {
+
+        }
+        private void StdFluidNumericUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            Module1.sf = Convert.ToSingle(StdFluidNumericUpDown.Value);
+        }
+        private void readButton_Click(object sender, EventArgs e)
+        {
+            DisableUI();
+
+            DisplayReading();
+
+            EnableUI();
+        }
+        private void hiPrecisionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            HiPrecision set = new HiPrecision(RefractometerUI);
+            set.ShowDialog();
+            RefractometerUI.WriteFactoryParams();
+        }
+        private void Form1_Load(object sender, EventArgs e)
+        {
+        }
+
+
+    }
+}
