@@ -91,6 +91,7 @@ public partial class Communications : System.Windows.Forms.Form
 			ports = SerialPort.GetPortNames();
 			LoadCOMPorts(Refractometer);
 			commRefractometer = Refractometer;
+			checkBoxBluetooth.Visible = Refractometer.Bluetooth;
 
 			// Set last, so selection changes raised while the box is filled during construction do
 			// not clear the stored Bluetooth settings.
@@ -297,6 +298,43 @@ public partial class Communications : System.Windows.Forms.Form
             labelScanning.Text = "";
 
         }
+    }
+
+    private void AutobaudButton_Click(object sender, EventArgs e)
+    {
+        // Tries each listed rate on the chosen port and keeps the first one that identifies.
+        Cursor = Cursors.WaitCursor;
+        foreach (string rate in BaudRateBox.Items)
+        {
+            Refractometer probe = new Refractometer();
+            probe.COMPort = commRefractometer.GetPortNumber(communicationsCOMPortBox.Text);
+            probe.BaudRate = rate;
+            probe.BLE_String = commRefractometer.BLE_String;
+            bool found = probe.Connect();
+            probe.Disconnect();
+            if (found == true)
+            {
+                BaudRateBox.Text = rate;
+                break;
+            }
+        }
+        Cursor = Cursors.Default;
+    }
+
+    private void CommunicationsSettingsOK_Click(object sender, EventArgs e)
+    {
+        commRefractometer.COMPort = commRefractometer.GetPortNumber(communicationsCOMPortBox.Text);
+        commRefractometer.BaudRate = BaudRateBox.Text;
+        // With Bluetooth ticked and no device chosen yet, the picker scans and carries the
+        // chosen device's ID and serial number out.
+        if (checkBoxBluetooth.Checked == true && "" == commRefractometer.BLE_String)
+        {
+            InlineConnect.BLE picker = new InlineConnect.BLE(commRefractometer);
+            picker.ShowDialog();
+            commRefractometer.BLE_ID = picker.BLEDevicesBox.Text;
+            commRefractometer.BLE_String = picker.textBoxSerialNumber.Text;
+        }
+        Close();
     }
 }
 }

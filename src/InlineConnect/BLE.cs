@@ -200,6 +200,39 @@ public partial class BLE : Form
 		Close();
 	}
 
+	/// <summary>
+	/// Asks the Bluetooth adapter on the port for the devices it sees, one "ID,SerialNumber" line
+	/// each, and keeps up to ten.
+	/// </summary>
+	private void GetBLEDevices(BLEDevices Devices)
+	{
+		bool wasOpen = BLERefractometer.RefractometerSerialPort.IsOpen;
+		Devices.Entries = 0;
+		try
+		{
+			BLERefractometer.Open();
+			BLERefractometer.SendString("*BLE,SCAN");
+			foreach (string line in BLERefractometer.ReadString().Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] fields = line.Split(',');
+				if (fields.Length == 2 && Devices.Entries < 10)
+				{
+					Devices.ID[Devices.Entries] = fields[0];
+					Devices.SerialNumber[Devices.Entries] = fields[1];
+					Devices.Entries++;
+				}
+			}
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(ex.Message, "Bluetooth Scan");
+		}
+		if (wasOpen == false)
+		{
+			BLERefractometer.Disconnect();
+		}
+	}
+
 	private void BLESettingsRescanDevicesButton_Click(object sender, EventArgs e)
 	{
 		LoadDevices();

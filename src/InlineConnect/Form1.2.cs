@@ -10,6 +10,152 @@ namespace InlineConnect
 {
     public partial class Form1 : Form
     {
+        public Form1()
+        {
+            // The refractometers exist before the controls, whose handlers use RefractometerUI.
+            RefractometerUI = new Refractometer();
+            RefractometerCurrent = new Refractometer();
+            RefractometerSaved = new Refractometer();
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Connects to the port chosen on the Advanced tab, reads the instrument's settings into
+        /// RefractometerUI, keeps copies of them in RefractometerCurrent and RefractometerSaved,
+        /// and fills the tabs; when connected, it disconnects.
+        /// </summary>
+        private void ConnectDisconnectButton_Click(object sender, EventArgs e)
+        {
+            if (ConnectDisconnectButton.Text == "Disconnect")
+            {
+                Disconnect();
+                return;
+            }
+
+            toolStripStatusLabel1.Text = "Connecting to " + RefractometerUI.COMPort;
+            Connecting connectingNotice = new Connecting();
+            connectingNotice.Show();
+            connectingNotice.Update();
+            bool connected = RefractometerUI.Connect();
+            connectingNotice.Close();
+            if (connected == false)
+            {
+                toolStripStatusLabel1.Text = "Not connected";
+                MessageBox.Show("No refractometer answered on " + RefractometerUI.COMPort + ".\r\nCheck the COM port and baud rate; the connection log tells more.", "Connect");
+                return;
+            }
+
+            RefractometerCurrent.Copy(RefractometerUI);
+            RefractometerSaved.Copy(RefractometerUI);
+            sStatus = RefractometerUI.Serial;
+            LoadUI();
+            load_Andon_Tab();
+            ConnectDisconnectButton.Text = "Disconnect";
+            toolStripStatusLabel1.Text = sStatus + " Connected";
+        }
+
+        private void Disconnect()
+        {
+            Disconnecting disconnectingNotice = new Disconnecting();
+            disconnectingNotice.Show();
+            disconnectingNotice.Update();
+            RefractometerUI.Disconnect();
+            disconnectingNotice.Close();
+            ConnectDisconnectButton.Text = "Connect";
+            toolStripStatusLabel1.Text = sStatus + " Disconnected";
+        }
+
+        private void communicationSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            InlineCommunications.Communications settings = new InlineCommunications.Communications(RefractometerUI);
+            settings.ShowDialog();
+            loadCOMPortBox();
+        }
+
+        /// <summary>
+        /// Lists the ports in their GetPortName form, showing the chosen port when it is listed,
+        /// else the last port listed, as the Communications dialog does.
+        /// </summary>
+        private void loadCOMPortBox()
+        {
+            string port = RefractometerUI.COMPort;
+            string[] ports = SerialPort.GetPortNames();
+            COMPortBox.Items.Clear();
+            foreach (string name in ports)
+                COMPortBox.Items.Add(RefractometerUI.GetPortName(name));
+            if (ports.Length > 0)
+                COMPortBox.Text = RefractometerUI.GetPortName(ports.Contains(port) ? port : ports.Last());
+            BaudRateBox.Text = RefractometerUI.BaudRate;
+        }
+
+        private void progressBar(int value)
+        {
+            Form1progressBar.Value = value;
+            Form1progressBar.Update();
+        }
+
+        private bool InFactoryMode()
+        {
+            return FactoryModeButton.Text == "Factory Mode";
+        }
+
+        /// <summary>
+        /// The output format radios in OutputFormat order: 1 Full, 2 Simple, 3 Beer, 4 Andon, 5
+        /// Panelpilot.
+        /// </summary>
+        private RadioButton[] OutputFormatButtons => new[] { FullOutputRadioButton, SimpleOutputRadioButton, BeerOutputRadioButton, AndonOutputRadioButton, DisplayOutputRadioButton };
+
+        /// <summary>
+        /// Shows RefractometerUI's settings on the tabs. The analog handlers are unhooked meanwhile,
+        /// so that showing the instrument's mode is not taken for the user switching it.
+        /// </summary>
+        private void LoadUI()
+        {
+            ScaleBox.Items.Clear();
+            ScaleBox.Items.Add(RefractometerUI.Scale1ID);
+            foreach (string scale in new[] { RefractometerUI.Scale2ID, RefractometerUI.Scale3ID, RefractometerUI.Scale4ID, RefractometerUI.Scale5ID })
+            {
+                if ("" != scale)
+                    ScaleBox.Items.Add(scale);
+            }
+            ScaleBox.SelectedIndex = RefractometerUI.ActiveScale - 1;
+            OffsetNumericUpDown.Value = Convert.ToDecimal(RefractometerUI.Offset);
+            FluidScaleFactorNumericUpDown.Value = Convert.ToDecimal(RefractometerUI.FluidScaleFactor);
+            FluidNameTextBox.Text = RefractometerUI.FluidName;
+            AutomaticButton.Checked = (1 == RefractometerUI.ReadingMode);
+            ManualButton.Checked = (1 != RefractometerUI.ReadingMode);
+            IntervalBox.Value = RefractometerUI.ReadingInterval;
+            OutputFormatButtons[RefractometerUI.OutputFormat - 1].Checked = true;
+
+            AnalogIRadioButton.CheckedChanged -= AnalogIRadioButton_CheckedChanged;
+            checkBoxANalogErrorMode.CheckedChanged -= checkBoxANalogErrorMode_CheckedChanged;
+            AnalogIRadioButton.Checked = (2 != RefractometerUI.AnalogBoard);
+            AnalogVRadioButton.Checked = (2 == RefractometerUI.AnalogBoard);
+            checkBoxANalogErrorMode.Checked = RefractometerUI.ANalogErrorMode;
+            AnalogIRadioButton.CheckedChanged += AnalogIRadioButton_CheckedChanged;
+            checkBoxANalogErrorMode.CheckedChanged += checkBoxANalogErrorMode_CheckedChanged;
+            AnalogSerialNumberNumericUpDown.Value = RefractometerUI.AnalogSerial;
+            CurrentOffsetNumericUpDown.Value = Convert.ToDecimal(RefractometerUI.AnalogCurrentOffset);
+            CurrentScaleFactorNumericUpDown.Value = Convert.ToDecimal(RefractometerUI.AnalogCurrentScaleFactor);
+            VoltageOffsetNumericUpDown.Value = Convert.ToDecimal(RefractometerUI.AnalogVoltageOffset);
+            VoltageScaleFactorNumericUpDown.Value = Convert.ToDecimal(RefractometerUI.AnalogVoltageScaleFactor);
+            BaudRateBox.Text = RefractometerUI.BaudRate;
+        }
+
+        /// <summary>
+        /// Takes the Sensor tab's edits into RefractometerUI.
+        /// </summary>
+        private void LoadRefractometerUI()
+        {
+            RefractometerUI.ActiveScale = ScaleBox.SelectedIndex + 1;
+            RefractometerUI.Offset = Convert.ToSingle(OffsetNumericUpDown.Value);
+            RefractometerUI.FluidScaleFactor = Convert.ToSingle(FluidScaleFactorNumericUpDown.Value);
+            RefractometerUI.FluidName = FluidNameTextBox.Text;
+            RefractometerUI.ReadingMode = AutomaticButton.Checked == true ? 1 : 0;
+            RefractometerUI.ReadingInterval = Convert.ToInt32(IntervalBox.Value);
+            RefractometerUI.OutputFormat = Array.FindIndex(OutputFormatButtons, button => button.Checked) + 1;
+        }
+
         /// <summary>
         /// Pushes every edited setting to the refractometer in a fixed sequence: user params,
         /// factory params, aux, andon, then baud. The input groups and the menu stay disabled

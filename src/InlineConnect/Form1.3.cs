@@ -347,6 +347,58 @@ namespace InlineConnect
         {
         }
 
+        /// <summary>
+        /// Shows the andon limits (red high AuxLimit4L1, yellow high AuxLimit5L1, yellow low
+        /// AuxLimit3H1, red low AuxLimit2H1) within the active scale's range and precision.
+        /// </summary>
+        private void load_Andon_Tab()
+        {
+            foreach (NumericUpDown box in new[] { AndonRedHiNumericUpDown, AndonYellowHiNumericUpDown, AndonYellowLoNumericUpDown, AndonRedLoNumericUpDown })
+            {
+                box.DecimalPlaces = RefractometerUI.AccuracyDigits;
+                box.Increment = Convert.ToDecimal(RefractometerUI.Accuracy);
+                box.Maximum = Convert.ToDecimal(RefractometerUI.Maximum);
+                box.Minimum = Convert.ToDecimal(RefractometerUI.Minimum);
+            }
+            AndonRedHiNumericUpDown.Value = RefractometerUI.ValidateAux(RefractometerUI.AuxLimit4L1);
+            AndonYellowHiNumericUpDown.Value = RefractometerUI.ValidateAux(RefractometerUI.AuxLimit5L1);
+            AndonYellowLoNumericUpDown.Value = RefractometerUI.ValidateAux(RefractometerUI.AuxLimit3H1);
+            AndonRedLoNumericUpDown.Value = RefractometerUI.ValidateAux(RefractometerUI.AuxLimit2H1);
+            AndonSamplesToSkipnumericUpDown.Value = RefractometerUI.AndonSamplesToSkip;
+        }
+
+        private void DisableUI()
+        {
+            Enabled = false;
+            Update();
+        }
+
+        private void EnableUI()
+        {
+            Enabled = true;
+        }
+
+        /// <summary>
+        /// Takes a reading (*R answers "reading,temperature") into OutputBox; on the Mfg tab also
+        /// the reading and its difference from the standard fluid.
+        /// </summary>
+        private void DisplayReading()
+        {
+            RefractometerUI.SendString("*R");
+            OutputBox.Text = RefractometerUI.ReadString().Trim();
+            if (TabControl1.SelectedTab == MfgTabPage && float.TryParse(OutputBox.Text.Split(',')[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float reading) == true)
+            {
+                MeasuredValueLabel.Text = reading.ToString(RefractometerUI.ResolutionFormat);
+                measurementErrorLabel.Text = (reading - Module1.sf).ToString(RefractometerUI.ResolutionFormat);
+            }
+        }
+
+        private void helpToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            HelpForm help = new HelpForm();
+            help.Show();
+        }
+
 
     }
 }

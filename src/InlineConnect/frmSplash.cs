@@ -11,6 +11,19 @@ public class frmSplash : Form
 
 	private IContainer components;
 
+	public frmSplash()
+	{
+		try
+		{
+			InitializeComponent();
+		}
+		catch
+		{
+			Dispose(disposing: true);
+			throw;
+		}
+	}
+
 	[DebuggerNonUserCode]
 	protected override void Dispose(bool disposing)
 	{

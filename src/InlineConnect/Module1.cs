@@ -1,0 +1,21 @@
+using System;
+
+namespace InlineConnect;
+
+/// <summary>
+/// State shared between the forms.
+/// </summary>
+public static class Module1
+{
+	public static bool FactoryModeState;
+
+	/// <summary>
+	/// The standard fluid's value on the Mfg tab.
+	/// </summary>
+	public static float sf;
+
+	public static double xt(double x, int power)
+	{
+		return Math.Pow(x, power);
+	}
+}
