@@ -326,13 +326,16 @@ public partial class Communications : System.Windows.Forms.Form
         commRefractometer.COMPort = commRefractometer.GetPortNumber(communicationsCOMPortBox.Text);
         commRefractometer.BaudRate = BaudRateBox.Text;
         // With Bluetooth ticked and no device chosen yet, the picker scans and carries the
-        // chosen device's ID and serial number out.
+        // chosen device's ID and serial number out; closed without a choice, it leaves both.
         if (checkBoxBluetooth.Checked == true && "" == commRefractometer.BLE_String)
         {
             InlineConnect.BLE picker = new InlineConnect.BLE(commRefractometer);
             picker.ShowDialog();
-            commRefractometer.BLE_ID = picker.BLEDevicesBox.Text;
-            commRefractometer.BLE_String = picker.textBoxSerialNumber.Text;
+            if ("" != picker.textBoxSerialNumber.Text)
+            {
+                commRefractometer.BLE_ID = picker.BLEDevicesBox.Text;
+                commRefractometer.BLE_String = picker.textBoxSerialNumber.Text;
+            }
         }
         Close();
     }

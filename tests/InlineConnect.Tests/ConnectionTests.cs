@@ -1,8 +1,5 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -64,23 +61,23 @@ public class ConnectionTests
 	}
 
 	[Fact]
-	public void APortWithNoInstrumentEndsInAMessage()
+	public void APortWithNoInstrumentEndsInAMessageAndTheLogSaysWhy()
 	{
-		const string silentPort = "/dev/ttyUSB8";
-		using (Process socat = Process.Start("socat", "pty,link=" + silentPort + ",raw,echo=0 EXEC:\"sleep 30\""))
+		using (new SilentPort())
 		{
-			for (int wait = 0; wait < 50 && File.Exists(silentPort) == false; wait++)
-				Thread.Sleep(100);
-			Form1 form = Ui.MainForm(silentPort);
+			Form1 form = Ui.MainForm(SilentPort.Name);
 			Refractometer refractometer = Ui.Get<Refractometer>(form, "RefractometerUI");
 
 			string message = Assert.Single(Ui.Click(form, "ConnectDisconnectButton"));
-			Assert.StartsWith("No refractometer answered on " + silentPort, message);
+			Assert.StartsWith("No refractometer answered on " + SilentPort.Name, message);
 			Assert.Equal("Connect", Ui.Get<Button>(form, "ConnectDisconnectButton").Text);
 			Assert.False(refractometer.RefractometerSerialPort.IsOpen);
-			Assert.Contains("Failed", refractometer.ConnectionDialog);
+			using (Dialogs dialogs = new Dialogs())
+			{
+				Ui.Get<ToolStripMenuItem>(form, "connectionLogToolStripMenuItem").PerformClick();
+				Assert.EndsWith("Identify: \r\nFailed: No refractometer answered on " + SilentPort.Name + "\r\n", Assert.Single(dialogs.Seen));
+			}
 			form.Close();
-			socat.Kill();
 		}
 	}
 }

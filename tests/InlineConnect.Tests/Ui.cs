@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,7 +25,7 @@ public sealed class Dialogs : IDisposable
 
 	private readonly HashSet<Form> answered = new HashSet<Form>();
 
-	private readonly Timer timer = new Timer { Interval = 100 };
+	private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
 	public Dialogs(params Action<Form>[] answers)
 	{
@@ -34,10 +37,9 @@ public sealed class Dialogs : IDisposable
 			{
 				FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 				Seen.Add(message != null ? (string)message.GetValue(form) : form.Text);
-				if (this.answers.Count > 0)
-					this.answers.Dequeue()(form);
-				else
-					form.Close();
+				// Answered after the tick, so that a dialog the answer opens gets a tick of its own.
+				Action<Form> answer = this.answers.Count > 0 ? this.answers.Dequeue() : shown => shown.Close();
+				form.BeginInvoke(answer, form);
 			}
 		};
 		timer.Start();
@@ -107,5 +109,28 @@ public static class Ui
 			Get<Button>(form, button).PerformClick();
 			return dialogs.Seen;
 		}
+	}
+}
+
+/// <summary>
+/// A serial port with nothing behind it: a pseudo-terminal linked as /dev/ttyUSB8 that never
+/// answers.
+/// </summary>
+public sealed class SilentPort : IDisposable
+{
+	public const string Name = "/dev/ttyUSB8";
+
+	private readonly Process socat = Process.Start("socat", "pty,link=" + Name + ",raw,echo=0 EXEC:\"sleep 300\"");
+
+	public SilentPort()
+	{
+		for (int wait = 0; wait < 50 && File.Exists(Name) == false; wait++)
+			Thread.Sleep(100);
+	}
+
+	public void Dispose()
+	{
+		socat.Kill();
+		socat.WaitForExit();
 	}
 }
