@@ -132,5 +132,6 @@ public sealed class SilentPort : IDisposable
 	{
 		socat.Kill();
 		socat.WaitForExit();
+		File.Delete(Name);
 	}
 }
