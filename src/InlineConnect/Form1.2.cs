@@ -558,6 +558,9 @@ namespace InlineConnect
                     auxToolStripMenuItem.Visible = true;
                     auxToolStripMenuItem.Enabled = true;
 
+                    bluetoothToolStripMenuItem.Visible = true;
+                    bluetoothToolStripMenuItem.Enabled = true;
+
                     FactoryModeButton.Text = "Factory Mode";
                     FactoryModeButton.ForeColor = System.Drawing.SystemColors.ControlText;
 

@@ -91,12 +91,97 @@ public static class Ui
 	{
 		Form1 form = new Form1();
 		form.Show();
-		TabControl tabs = Get<TabControl>(form, "TabControl1");
-		tabs.SelectedTab = Get<TabPage>(form, "AdvancedTabPage");
+		Tab(form, "AdvancedTabPage");
 		ComboBox ports = Get<ComboBox>(form, "COMPortBox");
 		ports.SelectedItem = ports.Items.Cast<string>().FirstOrDefault(name => name.EndsWith("(" + (port ?? Port) + ")") || name == (port ?? Port));
 		Application.DoEvents();
 		return form;
+	}
+
+	public static void Tab(Form1 form, string page)
+	{
+		Get<TabControl>(form, "TabControl1").SelectedTab = Get<TabPage>(form, page);
+	}
+
+	/// <summary>
+	/// Connects the form through its Connect button.
+	/// </summary>
+	public static Refractometer Connect(Form1 form)
+	{
+		Click(form, "ConnectDisconnectButton");
+		Assert.Equal("Disconnect", Get<Button>(form, "ConnectDisconnectButton").Text);
+		Refractometer refractometer = Get<Refractometer>(form, "RefractometerUI");
+		if (defaults == null)
+		{
+			defaults = new Refractometer();
+			defaults.Copy(refractometer);
+		}
+		return refractometer;
+	}
+
+	/// <summary>
+	/// The stand-in's settings as the run's first connect found them.
+	/// </summary>
+	private static Refractometer defaults;
+
+	/// <summary>
+	/// Disconnects and connects again, so that the form shows what the instrument kept.
+	/// </summary>
+	public static void Reconnect(Form1 form)
+	{
+		Click(form, "ConnectDisconnectButton");
+		Connect(form);
+	}
+
+	/// <summary>
+	/// What the instrument reports to *GET, including what the output commands set.
+	/// </summary>
+	public static string Device(Refractometer refractometer)
+	{
+		refractometer.SendString("*GET");
+		return refractometer.ReadString();
+	}
+
+	/// <summary>
+	/// Puts the stand-in's defaults back on the instrument and closes the form, so that the next
+	/// test finds them.
+	/// </summary>
+	public static void PutBackAndClose(Form1 form)
+	{
+		Refractometer refractometer = Get<Refractometer>(form, "RefractometerUI");
+		refractometer.Copy(defaults);
+		refractometer.WriteUserParams(false);
+		refractometer.WriteFactoryParams();
+		refractometer.SetAuxParms();
+		refractometer.SetAndonParms();
+		refractometer.SetAnalogBoardParams();
+		form.Close();
+	}
+
+	/// <summary>
+	/// What the factory password's passing branch sets; the password itself is never typed.
+	/// </summary>
+	public static void FactoryMode(Form1 form)
+	{
+		foreach (string item in new[] { "tOffsetToolStripMenuItem", "tStabilityToolStripMenuItem", "HiPrecisionToolStripMenuItem", "auxToolStripMenuItem", "bluetoothToolStripMenuItem", "Monitor", "communicationsTestToolStripMenuItem", "logDataToolStripMenuItem" })
+			Get<ToolStripMenuItem>(form, item).Visible = Get<ToolStripMenuItem>(form, item).Enabled = true;
+		Get<GroupBox>(form, "CalibrateBox").Visible = Get<GroupBox>(form, "CalculationsBox").Visible = true;
+		Get<Button>(form, "FactoryModeButton").Text = "Factory Mode";
+		Module1.FactoryModeState = true;
+	}
+
+	/// <summary>
+	/// A real mouse click on the control, with or without Shift held, through the X server.
+	/// </summary>
+	public static void MouseClick(Control control, bool shift)
+	{
+		System.Drawing.Point centre = control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2));
+		Process xdotool = Process.Start("xdotool", "mousemove " + centre.X + " " + centre.Y + " sleep 0.2" + (shift ? " keydown shift click 1 keyup shift" : " click 1"));
+		for (int pumped = 0; pumped < 100 && (xdotool.HasExited == false || pumped < 50); pumped++)
+		{
+			Application.DoEvents();
+			Thread.Sleep(10);
+		}
 	}
 
 	/// <summary>
