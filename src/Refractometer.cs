@@ -122,7 +122,7 @@ public class Refractometer
 	/// How long ReadString waits for the first byte, and how long the line must stay quiet
 	/// before the reply counts as complete.
 	/// </summary>
-	public int ReadTimeout = 2000;
+	private const int FirstByteTimeout = 2000;
 
 	private const int QuietTime = 100;
 
@@ -268,7 +268,7 @@ public class Refractometer
 	}
 
 	/// <summary>
-	/// Waits up to ReadTimeout for the first byte, then reads until the line stays quiet, and
+	/// Waits up to FirstByteTimeout for the first byte, then reads until the line stays quiet, and
 	/// returns everything read.
 	/// </summary>
 	public string ReadString()
@@ -276,7 +276,7 @@ public class Refractometer
 		if (RefractometerSerialPort.IsOpen == false)
 			return "";
 		string text = "";
-		DateTime end = DateTime.Now.AddMilliseconds(ReadTimeout);
+		DateTime end = DateTime.Now.AddMilliseconds(FirstByteTimeout);
 		while (RefractometerSerialPort.BytesToRead == 0 && DateTime.Now < end)
 			Thread.Sleep(10);
 		while (RefractometerSerialPort.BytesToRead > 0)
