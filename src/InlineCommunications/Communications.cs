@@ -303,13 +303,11 @@ public partial class Communications : System.Windows.Forms.Form
     private void AutobaudButton_Click(object sender, EventArgs e)
     {
         // Tries each listed rate on the chosen port and keeps the first one that identifies.
-        Cursor = Cursors.WaitCursor;
         foreach (string rate in BaudRateBox.Items)
         {
             Refractometer probe = new Refractometer();
             probe.COMPort = commRefractometer.GetPortNumber(communicationsCOMPortBox.Text);
             probe.BaudRate = rate;
-            probe.BLE_String = commRefractometer.BLE_String;
             bool found = probe.Connect();
             probe.Disconnect();
             if (found == true)
@@ -318,7 +316,6 @@ public partial class Communications : System.Windows.Forms.Form
                 break;
             }
         }
-        Cursor = Cursors.Default;
     }
 
     private void CommunicationsSettingsOK_Click(object sender, EventArgs e)
