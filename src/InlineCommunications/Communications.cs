@@ -277,7 +277,11 @@ public partial class Communications : System.Windows.Forms.Form
 
 	private void CommunicationsSettingsRescanCOMPortButton_Click(object sender, System.EventArgs e)
 	{
+        // Cleared while the box is refilled, so the selection changes that raises keep the stored
+        // Bluetooth settings.
+        bCommunicationsLoaded = false;
         LoadCOMPorts(commRefractometer);
+        bCommunicationsLoaded = true;
 	}
 
     private void checkBoxBluetooth_MouseClick(object sender, MouseEventArgs e)

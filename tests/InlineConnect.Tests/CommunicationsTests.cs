@@ -105,6 +105,8 @@ public class CommunicationsTests
 		Assert.Equal("R0001", refractometer.BLE_String);
 		Communications reopened = new Communications(refractometer);
 		Assert.Equal("BLE-R0001", Ui.Get<Label>(reopened, "labelScanning").Text);
+		Ui.Call(Ui.Get<Button>(reopened, "CommunicationsSettingsRescanCOMPortButton"), "OnClick", System.EventArgs.Empty);
+		Assert.Equal("R0001", refractometer.BLE_String);
 		Ui.Call(Ui.Get<CheckBox>(reopened, "checkBoxBluetooth"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
 		Assert.Equal("", refractometer.BLE_String + refractometer.BLE_ID);
 
