@@ -752,6 +752,13 @@ namespace InlineConnect
         private void CalculateButton_Click(object sender, EventArgs e)
         {
             this.Update();
+            // Equal readings leave no span to divide by: with both at zero the offset is NaN,
+            // which no clamp below catches and Convert.ToDecimal cannot take.
+            if (HighReadingNumericUpDown.Value == LowReadingNumericUpDown.Value)
+            {
+                MessageBox.Show("The high and low readings must differ.", "Calculate");
+                return;
+            }
             if (AnalogIRadioButton.Checked == true)
             {
                 // Current-mode calibration: the span between the two meter readings is divided by
@@ -763,9 +770,6 @@ namespace InlineConnect
                 // The offset must use the scale before it is inverted on the next line, so these
                 // two statements cannot be reordered.
                 AnalogOffset = (7.2 - Convert.ToDouble((LowReadingNumericUpDown.Value)) / AnalogScaleFactor);
-                // If the high and low readings are equal, the span is zero. Dividing by it gives
-                // infinity in the line above, and this inversion then yields 0, so the clamps
-                // below do not catch that case.
                 AnalogScaleFactor = 1 / AnalogScaleFactor;
                 AnalogOffset = AnalogOffset / 20 * 6.5535 * 2;
             }

@@ -98,6 +98,16 @@ public class AnalogTests
 	}
 
 	[Fact]
+	public void CalculateWithEqualReadingsSaysSoAndLeavesTheBoxes()
+	{
+		Form1 form = AnalogTab(out Refractometer refractometer);
+		Assert.Equal("The high and low readings must differ.", Assert.Single(Ui.Click(form, "CalculateButton")));
+		Assert.Equal(0m, Ui.Get<NumericUpDown>(form, "CurrentOffsetNumericUpDown").Value);
+		Assert.Equal(1m, Ui.Get<NumericUpDown>(form, "CurrentScaleFactorNumericUpDown").Value);
+		form.Close();
+	}
+
+	[Fact]
 	public void CalculateWithNoBoardLeavesTheBoxes()
 	{
 		Form1 form = AnalogTab(out Refractometer refractometer);
