@@ -14,8 +14,9 @@ namespace InlineConnect
 {
     public partial class Form1 : Form
     {
-        private void LoadScale() 
+        private bool LoadScale() 
         {
+            bool bLoaded = false;
             ConnectDisconnectButton.Enabled = false;
 
             RefractometerUI.SendString("*BIN");
@@ -115,6 +116,7 @@ namespace InlineConnect
                         ConnectDisconnectButton.Enabled = true;
                     }
                     toolStripStatusLabel1.Text = sStatus + " Scale Loaded";
+                    bLoaded = true;
                 }
                 else
                 {
@@ -125,6 +127,7 @@ namespace InlineConnect
             {
                 Form1progressBar.Visible = false;
                 Form1progressBar.Enabled = false;
+                ConnectDisconnectButton.Enabled = true;
                 MessageBox.Show("Error: Cannnot load scale", "Scale Load Error");
             }
 
@@ -138,12 +141,15 @@ namespace InlineConnect
             
             Form1progressBar.Visible = false;
             Form1progressBar.Enabled = false;
+            return bLoaded;
         }
         private void loadScaleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LoadScale();
-            Disconnect();
-            MessageBox.Show("Scale loaded, please turn the refractometer off and back on.", "Reboot Refrctometer");
+            if (LoadScale() == true)
+            {
+                Disconnect();
+                MessageBox.Show("Scale loaded, please turn the refractometer off and back on.", "Reboot Refrctometer");
+            }
         }
         private void auxToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -141,14 +141,23 @@ public class ReadingTests
 	}
 
 	[Fact]
-	public void LoadScaleWithoutReadyFromTheInstrumentSaysItCannot()
+	public void LoadScaleWithoutReadyOrAFileIsNotReportedLoaded()
 	{
 		Form1 form = Ui.MainForm();
 		using (Dialogs dialogs = new Dialogs())
 		{
 			Ui.Get<ToolStripMenuItem>(form, "loadScaleToolStripMenuItem").PerformClick();
 			Assert.Equal("Error: Cannnot load scale", dialogs.Seen.First());
+			Assert.DoesNotContain("Scale loaded, please turn the refractometer off and back on.", dialogs.Seen);
 		}
+
+		Ui.Connect(form);
+		using (Dialogs dialogs = new Dialogs())
+		{
+			Ui.Get<ToolStripMenuItem>(form, "loadScaleToolStripMenuItem").PerformClick();
+			Assert.DoesNotContain("Scale loaded, please turn the refractometer off and back on.", dialogs.Seen);
+		}
+		Assert.Equal("Disconnect", Ui.Get<Button>(form, "ConnectDisconnectButton").Text);
 		form.Close();
 	}
 
