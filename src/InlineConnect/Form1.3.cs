@@ -291,7 +291,7 @@ namespace InlineConnect
             else
             {
                 decimal value = numericUpDownPHTemp.Value;
-                RefractometerUI.SendString("*PH," + value.ToString() + "\r\n");
+                RefractometerUI.SendString("*PH," + value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n");
             }
             Thread.Sleep(1000);
             textBoxPH.Text = RefractometerUI.ReadString();

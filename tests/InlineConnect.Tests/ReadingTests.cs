@@ -1,8 +1,10 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -189,7 +191,16 @@ public class ReadingTests
 		autoTemperature.Checked = false;
 		Assert.True(temperature.Enabled);
 		temperature.Value = 30.5m;
-		Ui.Click(form, "buttonPHRead");
+		CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+		Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			Ui.Click(form, "buttonPHRead");
+		}
+		finally
+		{
+			Thread.CurrentThread.CurrentCulture = culture;
+		}
 		Assert.Equal("7.00,30.5\r\n", Ui.Get<TextBox>(form, "textBoxPH").Text);
 		autoTemperature.Checked = true;
 		Assert.False(temperature.Enabled);
