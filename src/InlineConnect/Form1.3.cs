@@ -51,11 +51,11 @@ namespace InlineConnect
                     {
                         Form1progressBar.Visible = true;
                         Form1progressBar.Enabled = true;
-                        FileStream fStream = new FileStream(file1, FileMode.Open, FileAccess.Read);
+                        using FileStream fStream = new FileStream(file1, FileMode.Open, FileAccess.Read);
                         DESCryptoServiceProvider cryptoServiceProvider = new DESCryptoServiceProvider();
                         cryptoServiceProvider.Key = Encoding.ASCII.GetBytes(num2.ToString());
                         cryptoServiceProvider.IV = Encoding.ASCII.GetBytes(num2.ToString());
-                        CryptoStream cryptoStreamFile = new CryptoStream(fStream, cryptoServiceProvider.CreateDecryptor(), CryptoStreamMode.Read);
+                        using CryptoStream cryptoStreamFile = new CryptoStream(fStream, cryptoServiceProvider.CreateDecryptor(), CryptoStreamMode.Read);
 
                         int intCxtr = 0;
                         do
