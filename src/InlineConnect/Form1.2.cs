@@ -692,6 +692,7 @@ namespace InlineConnect
 
                     Module1.FactoryModeState = false;
                 }
+                factoryModeDialog.Dispose();
             }
 
             // This runs after every click, with or without Shift. The Mfg tab is added back only
