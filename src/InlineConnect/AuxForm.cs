@@ -1002,7 +1002,7 @@ namespace InlineConnect
             numberOfDigits = System.Convert.ToInt32(this.toffRefractometer.AccuracyDigits);
             // Increment is derived from the same AccuracyDigits that sets DecimalPlaces below.
             // Change both together so the spin step matches the displayed precision.
-            increment = System.Convert.ToDecimal(1.0 / Module1.xt(10d, numberOfDigits));
+            increment = System.Convert.ToDecimal(1.0 / Math.Pow(10d, numberOfDigits));
             max = System.Convert.ToDecimal(this.toffRefractometer.Maximum);
             min = System.Convert.ToDecimal(this.toffRefractometer.Minimum);
             this.Aux1H1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;

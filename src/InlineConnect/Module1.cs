@@ -1,5 +1,3 @@
-using System;
-
 namespace InlineConnect;
 
 /// <summary>
@@ -13,9 +11,4 @@ public static class Module1
 	/// The standard fluid's value on the Mfg tab.
 	/// </summary>
 	public static float sf;
-
-	public static double xt(double x, int power)
-	{
-		return Math.Pow(x, power);
-	}
 }
