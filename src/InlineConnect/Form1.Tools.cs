@@ -333,7 +333,7 @@ namespace InlineConnect
         }
         private void StdFluidNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Module1.sf = Convert.ToSingle(StdFluidNumericUpDown.Value);
+            Module1.StdFluid = Convert.ToSingle(StdFluidNumericUpDown.Value);
         }
         private void readButton_Click(object sender, EventArgs e)
         {
@@ -395,7 +395,7 @@ namespace InlineConnect
             if (TabControl1.SelectedTab == MfgTabPage && float.TryParse(OutputBox.Text.Split(',')[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float reading) == true)
             {
                 MeasuredValueLabel.Text = reading.ToString(RefractometerUI.ResolutionFormat);
-                measurementErrorLabel.Text = (reading - Module1.sf).ToString(RefractometerUI.ResolutionFormat);
+                measurementErrorLabel.Text = (reading - Module1.StdFluid).ToString(RefractometerUI.ResolutionFormat);
             }
         }
 

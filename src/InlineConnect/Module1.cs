@@ -10,5 +10,5 @@ public static class Module1
 	/// <summary>
 	/// The standard fluid's value on the Mfg tab.
 	/// </summary>
-	public static float sf;
+	public static float StdFluid;
 }

@@ -246,7 +246,7 @@ public class ReadingTests
 
 		Ui.Tab(form, "MfgTabPage");
 		Ui.Get<NumericUpDown>(form, "StdFluidNumericUpDown").Value = 12.2m;
-		Assert.Equal(12.2f, Module1.sf);
+		Assert.Equal(12.2f, Module1.StdFluid);
 		Ui.Click(form, "readButton");
 		Assert.Equal("12.5", Ui.Get<Label>(form, "MeasuredValueLabel").Text);
 		Assert.Equal("0.3", Ui.Get<Label>(form, "measurementErrorLabel").Text);
