@@ -16,7 +16,7 @@ namespace InlineConnect
         /// <summary>
         /// Supplied by the caller. Dispose in this form never releases it.
         /// </summary>
-        private Refractometer toffRefractometer;
+        private Refractometer auxRefractometer;
         private System.Windows.Forms.CheckBox checkBox5;
         private System.Windows.Forms.CheckBox checkBox4;
         private System.Windows.Forms.CheckBox checkBox3;
@@ -61,7 +61,7 @@ namespace InlineConnect
         /// <summary>
         /// The designer range of -32767 to 32768 in steps of 0.0001 (flags 262144 is scale 4)
         /// applies only until loadAuxForm replaces it with the instrument's own. CheckedChanged is
-        /// wired here before toffRefractometer is assigned, so no Checked value may be set in this
+        /// wired here before auxRefractometer is assigned, so no Checked value may be set in this
         /// method.
         /// </summary>
         private void InitializeComponent()
@@ -936,14 +936,14 @@ namespace InlineConnect
             try
             {
                 InitializeComponent();
-                this.toffRefractometer = Refractometer;
-                int xgc;
+                this.auxRefractometer = Refractometer;
+                int upperBits;
                 // Packs the five override boxes into one mask, with checkBox5 as bit 4 down to
                 // checkBox1 as bit 0. Every box is unchecked at this point, so the mask sent on
                 // opening is 0.
-                xgc = (((System.Convert.ToInt32(checkBox5.Checked) * 2 + Convert.ToInt32(checkBox4.Checked)) * 2 + Convert.ToInt32(checkBox3.Checked)) * 2 + Convert.ToInt32(checkBox2.Checked)) * 2;
+                upperBits = (((System.Convert.ToInt32(checkBox5.Checked) * 2 + Convert.ToInt32(checkBox4.Checked)) * 2 + Convert.ToInt32(checkBox3.Checked)) * 2 + Convert.ToInt32(checkBox2.Checked)) * 2;
                 // The mask is at most 31, so it always fits in an sbyte.
-                this.toffRefractometer.SetAuxOutput(System.Convert.ToSByte(System.Convert.ToInt32(checkBox1.Checked) + xgc));
+                this.auxRefractometer.SetAuxOutput(System.Convert.ToSByte(System.Convert.ToInt32(checkBox1.Checked) + upperBits));
                 this.loadAuxForm();
                 constructed = true;
             }
@@ -999,32 +999,32 @@ namespace InlineConnect
             decimal min;
             // DecimalPlaces must be between 0 and 99 or the NumericUpDown setter throws, so
             // AccuracyDigits has to stay within that range.
-            numberOfDigits = System.Convert.ToInt32(this.toffRefractometer.AccuracyDigits);
+            numberOfDigits = this.auxRefractometer.AccuracyDigits;
             // Increment is derived from the same AccuracyDigits that sets DecimalPlaces below.
             // Change both together so the spin step matches the displayed precision.
             increment = System.Convert.ToDecimal(1.0 / Math.Pow(10d, numberOfDigits));
-            max = System.Convert.ToDecimal(this.toffRefractometer.Maximum);
-            min = System.Convert.ToDecimal(this.toffRefractometer.Minimum);
-            this.Aux1H1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux1L1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux1H2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux1L2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux2H1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux2L1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux2H2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux2L2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux3H1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux3L1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux3H2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux3L2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux4H1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux4L1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux4H2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux4L2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux5H1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux5L1NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux5H2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
-            this.Aux5L2NumericUpDown.DecimalPlaces = this.toffRefractometer.AccuracyDigits;
+            max = System.Convert.ToDecimal(this.auxRefractometer.Maximum);
+            min = System.Convert.ToDecimal(this.auxRefractometer.Minimum);
+            this.Aux1H1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux1L1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux1H2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux1L2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux2H1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux2L1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux2H2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux2L2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux3H1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux3L1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux3H2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux3L2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux4H1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux4L1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux4H2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux4L2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux5H1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux5L1NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux5H2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
+            this.Aux5L2NumericUpDown.DecimalPlaces = this.auxRefractometer.AccuracyDigits;
             this.Aux1H1NumericUpDown.Increment = increment;
             this.Aux1L1NumericUpDown.Increment = increment;
             this.Aux1H2NumericUpDown.Increment = increment;
@@ -1087,32 +1087,32 @@ namespace InlineConnect
             this.Aux5L1NumericUpDown.Minimum = min;
             this.Aux5H2NumericUpDown.Minimum = min;
             this.Aux5L2NumericUpDown.Minimum = min;
-            // Each stored limit is cast to float and passed through ValidateAux. Whatever it
-            // returns must lie within min..max or this assignment throws.
-            this.Aux1H1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit1H1));
-            this.Aux1L1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit1L1));
-            this.Aux1H2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit1H2));
-            this.Aux1L2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit1L2));
-            this.Aux2H1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit2H1));
-            this.Aux2L1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit2L1));
-            this.Aux2H2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit2H2));
-            this.Aux2L2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit2L2));
-            this.Aux3H1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit3H1));
-            this.Aux3L1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit3L1));
-            this.Aux3H2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit3H2));
-            this.Aux3L2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit3L2));
-            this.Aux4H1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit4H1));
-            this.Aux4L1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit4L1));
-            this.Aux4H2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit4H2));
-            this.Aux4L2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit4L2));
-            this.Aux5H1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit5H1));
-            this.Aux5L1NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit5L1));
-            this.Aux5H2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit5H2));
-            this.Aux5L2NumericUpDown.Value = this.toffRefractometer.ValidateAux((System.Single)(this.toffRefractometer.AuxLimit5L2));
+            // Each stored limit is passed through ValidateAux. Whatever it returns must lie within
+            // min..max or this assignment throws.
+            this.Aux1H1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit1H1);
+            this.Aux1L1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit1L1);
+            this.Aux1H2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit1H2);
+            this.Aux1L2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit1L2);
+            this.Aux2H1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit2H1);
+            this.Aux2L1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit2L1);
+            this.Aux2H2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit2H2);
+            this.Aux2L2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit2L2);
+            this.Aux3H1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit3H1);
+            this.Aux3L1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit3L1);
+            this.Aux3H2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit3H2);
+            this.Aux3L2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit3L2);
+            this.Aux4H1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit4H1);
+            this.Aux4L1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit4L1);
+            this.Aux4H2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit4H2);
+            this.Aux4L2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit4L2);
+            this.Aux5H1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit5H1);
+            this.Aux5L1NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit5L1);
+            this.Aux5H2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit5H2);
+            this.Aux5L2NumericUpDown.Value = this.auxRefractometer.ValidateAux(this.auxRefractometer.AuxLimit5L2);
             // A true AuxPolarity shows as Low True Logic checked. AuxSetButton_Click writes the
             // same mapping back.
-            this.LowTrueCheckBox.Checked = this.toffRefractometer.AuxPolarity;
-            this.FlashOnErrorCheckBox.Checked = this.toffRefractometer.Aux1FlashOnError;
+            this.LowTrueCheckBox.Checked = this.auxRefractometer.AuxPolarity;
+            this.FlashOnErrorCheckBox.Checked = this.auxRefractometer.Aux1FlashOnError;
         }
 
         /// <summary>
@@ -1122,9 +1122,9 @@ namespace InlineConnect
         /// </summary>
         private void checkBoxAux_CheckedChanged(System.Object sender, System.EventArgs e)
         {
-            int xgc;
-            xgc = (((System.Convert.ToInt32(checkBox5.Checked) * 2 + Convert.ToInt32(checkBox4.Checked)) * 2 + Convert.ToInt32(checkBox3.Checked)) * 2 + Convert.ToInt32(checkBox2.Checked)) * 2;
-            this.toffRefractometer.SetAuxOutput(System.Convert.ToSByte(System.Convert.ToInt32(checkBox1.Checked) + xgc));
+            int upperBits;
+            upperBits = (((System.Convert.ToInt32(checkBox5.Checked) * 2 + Convert.ToInt32(checkBox4.Checked)) * 2 + Convert.ToInt32(checkBox3.Checked)) * 2 + Convert.ToInt32(checkBox2.Checked)) * 2;
+            this.auxRefractometer.SetAuxOutput(System.Convert.ToSByte(System.Convert.ToInt32(checkBox1.Checked) + upperBits));
         }
 
         /// <summary>
@@ -1137,31 +1137,31 @@ namespace InlineConnect
             // Decimal to float keeps only about seven significant digits. Above 1024 adjacent
             // floats are about 0.00012 apart, so four-decimal limits there may come back slightly
             // changed when the form is reloaded.
-            this.toffRefractometer.AuxLimit1H1 = System.Convert.ToSingle(this.Aux1H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit1L1 = System.Convert.ToSingle(this.Aux1L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit1H2 = System.Convert.ToSingle(this.Aux1H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit1L2 = System.Convert.ToSingle(this.Aux1L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit2H1 = System.Convert.ToSingle(this.Aux2H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit2L1 = System.Convert.ToSingle(this.Aux2L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit2H2 = System.Convert.ToSingle(this.Aux2H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit2L2 = System.Convert.ToSingle(this.Aux2L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit3H1 = System.Convert.ToSingle(this.Aux3H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit3L1 = System.Convert.ToSingle(this.Aux3L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit3H2 = System.Convert.ToSingle(this.Aux3H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit3L2 = System.Convert.ToSingle(this.Aux3L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit4H1 = System.Convert.ToSingle(this.Aux4H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit4L1 = System.Convert.ToSingle(this.Aux4L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit4H2 = System.Convert.ToSingle(this.Aux4H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit4L2 = System.Convert.ToSingle(this.Aux4L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit5H1 = System.Convert.ToSingle(this.Aux5H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit5L1 = System.Convert.ToSingle(this.Aux5L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit5H2 = System.Convert.ToSingle(this.Aux5H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxLimit5L2 = System.Convert.ToSingle(this.Aux5L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-            this.toffRefractometer.AuxPolarity = this.LowTrueCheckBox.Checked;
+            this.auxRefractometer.AuxLimit1H1 = System.Convert.ToSingle(this.Aux1H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit1L1 = System.Convert.ToSingle(this.Aux1L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit1H2 = System.Convert.ToSingle(this.Aux1H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit1L2 = System.Convert.ToSingle(this.Aux1L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit2H1 = System.Convert.ToSingle(this.Aux2H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit2L1 = System.Convert.ToSingle(this.Aux2L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit2H2 = System.Convert.ToSingle(this.Aux2H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit2L2 = System.Convert.ToSingle(this.Aux2L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit3H1 = System.Convert.ToSingle(this.Aux3H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit3L1 = System.Convert.ToSingle(this.Aux3L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit3H2 = System.Convert.ToSingle(this.Aux3H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit3L2 = System.Convert.ToSingle(this.Aux3L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit4H1 = System.Convert.ToSingle(this.Aux4H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit4L1 = System.Convert.ToSingle(this.Aux4L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit4H2 = System.Convert.ToSingle(this.Aux4H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit4L2 = System.Convert.ToSingle(this.Aux4L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit5H1 = System.Convert.ToSingle(this.Aux5H1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit5L1 = System.Convert.ToSingle(this.Aux5L1NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit5H2 = System.Convert.ToSingle(this.Aux5H2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxLimit5L2 = System.Convert.ToSingle(this.Aux5L2NumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+            this.auxRefractometer.AuxPolarity = this.LowTrueCheckBox.Checked;
             // Only the Aux1FlashOnError property receives this box, although its text reads "Flash
             // 2/4 on Error".
-            this.toffRefractometer.Aux1FlashOnError = this.FlashOnErrorCheckBox.Checked;
-            this.toffRefractometer.SetAuxParms();
+            this.auxRefractometer.Aux1FlashOnError = this.FlashOnErrorCheckBox.Checked;
+            this.auxRefractometer.SetAuxParms();
         }
     }
 }
