@@ -165,7 +165,7 @@ namespace InlineConnect
         {
             Form1progressBar.Enabled = true;
             Form1progressBar.Visible = true;
-            progressBar((int)0);
+            progressBar(0);
 
             toolStripStatusLabel1.Text = sStatus + " " + "Saving to Refractometer";
             menuStrip1.Enabled = false;
@@ -176,22 +176,22 @@ namespace InlineConnect
             // serial writes begin.
             this.Update();
 
-            progressBar((int)20);
+            progressBar(20);
             LoadRefractometerUI();
-            progressBar((int)30);
+            progressBar(30);
             RefractometerUI.WriteUserParams(false);
-            progressBar((int)40);
+            progressBar(40);
             RefractometerUI.WriteFactoryParams();
-            progressBar((int)50);
+            progressBar(50);
             RefractometerUI.SetAuxParms();
-            progressBar((int)60);
+            progressBar(60);
             RefractometerUI.SetAndonParms();
             // The baud rate is changed last, after all other parameters have been sent at the
             // current rate. An empty box skips the change, and non-numeric text makes
             // Convert.ToInt32 throw.
             if ("" != BaudRateBox.Text)
                 RefractometerUI.SetBaud(Convert.ToInt32(BaudRateBox.Text));
-            progressBar((int)70);
+            progressBar(70);
             LoadUI();
             menuStrip1.Enabled = true;
             AnalogGroupBox.Enabled = true;
@@ -210,14 +210,14 @@ namespace InlineConnect
             else
                 FluidScaleFactorLabel.Visible = false;
 
-            progressBar((int)80);
+            progressBar(80);
             // RefractometerCurrent is re-synced to the written state only after LoadUI has
             // refreshed the form.
             RefractometerCurrent.Copy(RefractometerUI);
-            progressBar((int)90);
+            progressBar(90);
             load_Andon_Tab();
 
-            progressBar((int)100);
+            progressBar(100);
             toolStripStatusLabel1.Text = sStatus + " " + "Done Saving";
             Form1progressBar.Enabled = false;
             Form1progressBar.Visible = false;
@@ -331,7 +331,7 @@ namespace InlineConnect
 
             Form1progressBar.Visible = true;
             Form1progressBar.Enabled = true;
-            progressBar((int)10);
+            progressBar(10);
 
             outputInfo = "Serial Number: " + RefractometerUI.Serial + "\r\n" +
                 "Firmware Version: " + RefractometerUI.Version + "\r\n" +
@@ -343,9 +343,8 @@ namespace InlineConnect
             if ((RefractometerUI.GetPortName(RefractometerUI.COMPort).Contains("(") == true) &&
                  (RefractometerUI.GetPortName(RefractometerUI.COMPort).Contains(")") == true))
             {
-                int Left, Right;
+                int Left;
                 Left = RefractometerUI.GetPortName(RefractometerUI.COMPort).IndexOf("(");
-                Right = RefractometerUI.GetPortName(RefractometerUI.COMPort).IndexOf(")");
                 outputInfo += "CP2102: " + RefractometerUI.GetPortName(RefractometerUI.COMPort).Substring(0, (Left - 1)) + "\r\n";
             }
 
@@ -428,10 +427,10 @@ namespace InlineConnect
                     sBoard += " " + "Not Present" + "\r\n";
                     break;
             }
-            sBoard += " Current Offset: " + RefractometerUI.AnalogCurrentOffset.ToString("0.00000") + "\r\n"; ;
-            sBoard += " Current Scale Factor: " + RefractometerUI.AnalogCurrentScaleFactor.ToString("0.0000") + "\r\n"; ;
-            sBoard += " Voltage Offset: " + RefractometerUI.AnalogVoltageOffset.ToString("0.00000") + "\r\n"; ;
-            sBoard += " Voltage Scale Factor: " + RefractometerUI.AnalogVoltageScaleFactor.ToString("0.0000") + "\r\n"; ;
+            sBoard += " Current Offset: " + RefractometerUI.AnalogCurrentOffset.ToString("0.00000") + "\r\n";
+            sBoard += " Current Scale Factor: " + RefractometerUI.AnalogCurrentScaleFactor.ToString("0.0000") + "\r\n";
+            sBoard += " Voltage Offset: " + RefractometerUI.AnalogVoltageOffset.ToString("0.00000") + "\r\n";
+            sBoard += " Voltage Scale Factor: " + RefractometerUI.AnalogVoltageScaleFactor.ToString("0.0000") + "\r\n";
 
             // The andon block is included only when AndonType is positive. Otherwise sAndon stays
             // empty and adds nothing to the output.
@@ -440,10 +439,10 @@ namespace InlineConnect
             if (0 < RefractometerUI.AndonType)
             {
                 sAndon = "Andon Settings" + "\r\n";
-                sAndon += " Red High: " + RefractometerUI.AuxLimit4L1 + "\r\n"; ;
-                sAndon += " Yellow High :" + RefractometerUI.AuxLimit5L1 + "\r\n"; ;
-                sAndon += " Yellow Low: " + RefractometerUI.AuxLimit1L1 + "\r\n"; ;
-                sAndon += " Red Low: " + RefractometerUI.AuxLimit3L1 + "\r\n"; ;
+                sAndon += " Red High: " + RefractometerUI.AuxLimit4L1 + "\r\n";
+                sAndon += " Yellow High :" + RefractometerUI.AuxLimit5L1 + "\r\n";
+                sAndon += " Yellow Low: " + RefractometerUI.AuxLimit1L1 + "\r\n";
+                sAndon += " Red Low: " + RefractometerUI.AuxLimit3L1 + "\r\n";
             }
 
             string sSF = "1:" + RefractometerUI.Scale1ID;
@@ -485,7 +484,7 @@ namespace InlineConnect
             // one string. DoEvents keeps the window responsive during the wait.
             if (FactoryModeButton.Text == "Factory Mode")
             {
-                progressBar((int)40);
+                progressBar(40);
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
                 RefractometerUI.SendString("*RST");
@@ -493,7 +492,7 @@ namespace InlineConnect
                 for (int index = 0; index < 30; index++)
                 {
                     System.Threading.Thread.Sleep(1000);
-                    progressBar((int)(index + 40));
+                    progressBar(index + 40);
                     Application.DoEvents();
                 }
 
@@ -506,7 +505,7 @@ namespace InlineConnect
                     Temp = outputInfo + sAndon + sSF + scLib;
 
 
-                progressBar((int)100);
+                progressBar(100);
                 Form1progressBar.Visible = false;
                 Form1progressBar.Enabled = false;
                 Information sensorInformation = new Information(Temp);
@@ -517,7 +516,7 @@ namespace InlineConnect
             {
                 // Outside factory mode, outputInfo is rebuilt with just the serial number and
                 // firmware, so the TOffset, port and other details gathered above are discarded.
-                progressBar((int)100);
+                progressBar(100);
                 Form1progressBar.Visible = false;
                 Form1progressBar.Enabled = false;
                 outputInfo = "Serial Number: " + RefractometerUI.Serial + "\r\n" +
@@ -812,18 +811,14 @@ namespace InlineConnect
                     // Setting NumericUpDown.Value throws ArgumentOutOfRangeException if the value
                     // lies outside the control's Minimum and Maximum. The control ranges therefore
                     // have to cover the clamped limits above.
-                    decimal decValue = Convert.ToDecimal(AnalogOffset);
-                    CurrentOffsetNumericUpDown.Value = decValue;
-                    decValue = Convert.ToDecimal(AnalogScaleFactor);
-                    CurrentScaleFactorNumericUpDown.Value = decValue;
+                    CurrentOffsetNumericUpDown.Value = Convert.ToDecimal(AnalogOffset);
+                    CurrentScaleFactorNumericUpDown.Value = Convert.ToDecimal(AnalogScaleFactor);
                 }
 
                 else
                 {
-                    decimal decValue = Convert.ToDecimal(AnalogOffset);
-                    VoltageOffsetNumericUpDown.Value = decValue;
-                    decValue = Convert.ToDecimal(AnalogScaleFactor);
-                    VoltageScaleFactorNumericUpDown.Value = decValue;
+                    VoltageOffsetNumericUpDown.Value = Convert.ToDecimal(AnalogOffset);
+                    VoltageScaleFactorNumericUpDown.Value = Convert.ToDecimal(AnalogScaleFactor);
                 }
             }
         }
