@@ -496,19 +496,19 @@ namespace InlineConnect
                     Application.DoEvents();
                 }
 
-                string scLib = RefractometerUI.ReadString();
-                string Temp;
+                string deviceReport = RefractometerUI.ReadString();
+                string report;
                 // The analog board section is left out when no board is present.
                 if (0 != RefractometerUI.AnalogBoard)
-                    Temp = outputInfo + sBoard + sAndon + sSF + scLib;
+                    report = outputInfo + sBoard + sAndon + sSF + deviceReport;
                 else
-                    Temp = outputInfo + sAndon + sSF + scLib;
+                    report = outputInfo + sAndon + sSF + deviceReport;
 
 
                 progressBar(100);
                 Form1progressBar.Visible = false;
                 Form1progressBar.Enabled = false;
-                Information sensorInformation = new Information(Temp);
+                Information sensorInformation = new Information(report);
                 sensorInformation.ShowDialog();
             }
 
@@ -744,8 +744,8 @@ namespace InlineConnect
 
         private void tStabilityToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TStability toff = new TStability(RefractometerUI);
-            toff.ShowDialog();
+            TStability stability = new TStability(RefractometerUI);
+            stability.ShowDialog();
             RefractometerUI.WriteFactoryParams();
         }
 
