@@ -27,14 +27,14 @@ namespace InlineConnect
                 byte[] Packet = new byte[6147];
                 OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
-                int Serial = 0;
-                byte i = (byte)(RefractometerUI.Serial.Length % 256);
-                for (byte intCxtr = 0; intCxtr < i; intCxtr = (byte)(intCxtr + 1))
+                int serialSum = 0;
+                byte serialLength = (byte)(RefractometerUI.Serial.Length % 256);
+                for (byte intCxtr = 0; intCxtr < serialLength; intCxtr++)
                 {
-                    Serial += (int)RefractometerUI.Serial[(int)intCxtr];
+                    serialSum += RefractometerUI.Serial[intCxtr];
                 }
 
-                int num2 = 87598700 + Serial;
+                int key = 87598700 + serialSum;
 
                 openFileDialog1.Filter = "(*&#" + RefractometerUI.Serial + ".xax)|*&#" + RefractometerUI.Serial + ".xax";
                 openFileDialog1.FilterIndex = 1;
@@ -53,8 +53,8 @@ namespace InlineConnect
                         Form1progressBar.Enabled = true;
                         using FileStream fStream = new FileStream(file1, FileMode.Open, FileAccess.Read);
                         DESCryptoServiceProvider cryptoServiceProvider = new DESCryptoServiceProvider();
-                        cryptoServiceProvider.Key = Encoding.ASCII.GetBytes(num2.ToString());
-                        cryptoServiceProvider.IV = Encoding.ASCII.GetBytes(num2.ToString());
+                        cryptoServiceProvider.Key = Encoding.ASCII.GetBytes(key.ToString());
+                        cryptoServiceProvider.IV = Encoding.ASCII.GetBytes(key.ToString());
                         using CryptoStream cryptoStreamFile = new CryptoStream(fStream, cryptoServiceProvider.CreateDecryptor(), CryptoStreamMode.Read);
 
                         int intCxtr = 0;
@@ -62,7 +62,7 @@ namespace InlineConnect
                         {
                             Packet[intCxtr] = (byte)cryptoStreamFile.ReadByte();
                             intCxtr++;
-                        } while (intCxtr < 6147);
+                        } while (intCxtr < Packet.Length);
 
                         toolStripStatusLabel1.Text = sStatus + " Loading Scale";
                         progressBar(20);	
@@ -72,9 +72,9 @@ namespace InlineConnect
                         Packet[6146] = 2;
                         RefractometerUI.RefractometerSerialPort.Write(Packet, 0, 3);
                         Debug.WriteLine("Loading Scale First Ack");
-                        if (33 != (sbyte)RefractometerUI.RefractometerSerialPort.ReadByte())
+                        if (33 != RefractometerUI.RefractometerSerialPort.ReadByte())
                         {
-                            while (33 != (sbyte)RefractometerUI.RefractometerSerialPort.ReadByte())
+                            while (33 != RefractometerUI.RefractometerSerialPort.ReadByte())
                             {
                             }
                         }
