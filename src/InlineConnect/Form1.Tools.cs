@@ -181,18 +181,18 @@ namespace InlineConnect
                         RefractometerUI.AuxLimit4L2 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
 
                         // Slight shift on the aux to enable the hysteresis to not stomp
-                        RefractometerUI.AuxLimit5H1 = (float)(Convert.ToSingle(AndonRedHiNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) - RefractometerUI.Accuracy);
+                        RefractometerUI.AuxLimit5H1 = Convert.ToSingle(AndonRedHiNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) - RefractometerUI.Accuracy;
                         RefractometerUI.AuxLimit5L1 = Convert.ToSingle(AndonYellowHiNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                         RefractometerUI.AuxLimit5H2 = Convert.ToSingle(min, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                         RefractometerUI.AuxLimit5L2 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
 
-                        RefractometerUI.AuxLimit1H1 = (float)(Convert.ToSingle(AndonYellowHiNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) - RefractometerUI.Accuracy);
-                        RefractometerUI.AuxLimit1L1 = (float)(Convert.ToSingle(AndonYellowLoNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) + RefractometerUI.Accuracy);
+                        RefractometerUI.AuxLimit1H1 = Convert.ToSingle(AndonYellowHiNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) - RefractometerUI.Accuracy;
+                        RefractometerUI.AuxLimit1L1 = Convert.ToSingle(AndonYellowLoNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) + RefractometerUI.Accuracy;
                         RefractometerUI.AuxLimit1H2 = Convert.ToSingle(min, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                         RefractometerUI.AuxLimit1L2 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
 
                         RefractometerUI.AuxLimit3H1 = Convert.ToSingle(AndonYellowLoNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
-                        RefractometerUI.AuxLimit3L1 = (float)(Convert.ToSingle(AndonRedLoNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) + RefractometerUI.Accuracy);
+                        RefractometerUI.AuxLimit3L1 = Convert.ToSingle(AndonRedLoNumericUpDown.Value, System.Globalization.CultureInfo.InvariantCulture.NumberFormat) + RefractometerUI.Accuracy;
                         RefractometerUI.AuxLimit3H2 = Convert.ToSingle(min, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
                         RefractometerUI.AuxLimit3L2 = Convert.ToSingle(max, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
 
@@ -273,13 +273,12 @@ namespace InlineConnect
             if (MessageBox.Show("Do you want to erase all stored samples?", "Erase Samples?", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 RefractometerUI.SendString("*DAT,CLR\r");
-                string txt = RefractometerUI.ReadString().Trim();
+                RefractometerUI.ReadString();
             }
         }
         private void checkBoxPHAutoTemp_CheckedChanged(object sender, EventArgs e)
         {
-            byte value = (byte)(!checkBoxPHAutoTemp.Checked ? 1 : 0);
-            numericUpDownPHTemp.Enabled = (value != 0);
+            numericUpDownPHTemp.Enabled = !checkBoxPHAutoTemp.Checked;
             labelPH.Enabled = numericUpDownPHTemp.Enabled;
         }
         private void buttonPHRead_Click(object sender, EventArgs e)
@@ -290,8 +289,7 @@ namespace InlineConnect
             }
             else
             {
-                decimal value = numericUpDownPHTemp.Value;
-                RefractometerUI.SendString("*PH," + value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n");
+                RefractometerUI.SendString("*PH," + numericUpDownPHTemp.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\r\n");
             }
             Thread.Sleep(1000);
             textBoxPH.Text = RefractometerUI.ReadString();
