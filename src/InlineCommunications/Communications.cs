@@ -86,9 +86,6 @@ public partial class Communications : System.Windows.Forms.Form
 		try
 		{
 			InitializeComponent();
-            string[] ports;
-
-			ports = SerialPort.GetPortNames();
 			LoadCOMPorts(Refractometer);
 			commRefractometer = Refractometer;
 			checkBoxBluetooth.Visible = Refractometer.Bluetooth;
