@@ -30,10 +30,9 @@ public class SerialMonitor : System.Windows.Forms.Form
 
 	private void ReleaseComponents()
 	{
-		System.ComponentModel.Container value = components;
-		if (value != null)
+		if (components != null)
 		{
-			((System.IDisposable)value).Dispose();
+			components.Dispose();
 		}
 	}
 
