@@ -46,9 +46,8 @@ public class frmSplash : Form
 	/// </summary>
 	private void InitializeComponent()
 	{
-		PictureBox pictureBox = new System.Windows.Forms.PictureBox();
-		pictureBox1 = pictureBox;
-		((System.ComponentModel.ISupportInitialize)pictureBox).BeginInit();
+		pictureBox1 = new System.Windows.Forms.PictureBox();
+		((System.ComponentModel.ISupportInitialize)pictureBox1).BeginInit();
 		SuspendLayout();
 		pictureBox1.Location = new System.Drawing.Point(-1, -2);
 		pictureBox1.Name = "pictureBox1";
@@ -70,7 +69,7 @@ public class frmSplash : Form
 		ShowIcon = false;
 		ShowInTaskbar = false;
 		SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
-		((System.ComponentModel.ISupportInitialize)pictureBox).EndInit();
+		((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();
 		ResumeLayout(false);
 		PerformLayout();
 	}
