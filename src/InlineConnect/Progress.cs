@@ -26,15 +26,15 @@ namespace InlineConnect
             label1 = new Label();
             SuspendLayout();
             label1.AutoSize = true;
-            label1.Location = new Point(0x60, 0x21);
+            label1.Location = new Point(96, 33);
             label1.Name = "label1";
-            label1.Size = new Size(0x37, 13);
+            label1.Size = new Size(55, 13);
             label1.TabIndex = 0;
             label1.Text = "Sending...";
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             CausesValidation = false;
-            ClientSize = new Size(0x111, 0x5f);
+            ClientSize = new Size(273, 95);
             Controls.Add(label1);
             MaximizeBox = false;
             MinimizeBox = false;
